@@ -19,24 +19,24 @@ namespace Test
         public static void ResetUSB(string vid)
         {
 
-            string ff = @"bin\\devcon_x64.exe";
+            string tool = @"bin\\devcon_x64.exe";
             string Path = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\";
             // The 64-bit tool is the default, switched only when Wow reports a 32-bit system.
             if (!Wow.Is64BitOperatingSystem)
             {
-                ff = @"bin\\devcon_x32.exe";
+                tool = @"bin\\devcon_x32.exe";
             }
 
-            if (!File.Exists(Path + ff))
+            if (!File.Exists(Path + tool))
             {
-                throw new Exception(string.Format("Executable File \"{0}\" does not exist", ff));
+                throw new Exception(string.Format("Executable File \"{0}\" does not exist", tool));
             }
 
             ProcessStartInfo psi = new ProcessStartInfo();
 
             psi.CreateNoWindow = false;
             psi.UseShellExecute = false;
-            psi.FileName = Path + ff; 
+            psi.FileName = Path + tool; 
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             // The asterisks make the tool match vid anywhere in the hardware id, so several
             // devices can restart.
