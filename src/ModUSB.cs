@@ -20,14 +20,14 @@ namespace Test
         {
 
             string tool = @"bin\\devcon_x64.exe";
-            string Path = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\";
+            string dir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\";
             // The 64-bit tool is the default, switched only when Wow reports a 32-bit system.
             if (!Wow.Is64BitOperatingSystem)
             {
                 tool = @"bin\\devcon_x32.exe";
             }
 
-            if (!File.Exists(Path + tool))
+            if (!File.Exists(dir + tool))
             {
                 throw new Exception(string.Format("Executable File \"{0}\" does not exist", tool));
             }
@@ -36,7 +36,7 @@ namespace Test
 
             psi.CreateNoWindow = false;
             psi.UseShellExecute = false;
-            psi.FileName = Path + tool; 
+            psi.FileName = dir + tool; 
             psi.WindowStyle = ProcessWindowStyle.Hidden;
             // The asterisks make the tool match vid anywhere in the hardware id, so several
             // devices can restart.
